@@ -48,6 +48,11 @@ namespace JaldeMex.DtmGuiLibrary.LiteralNetIdeProxy
         /// </summary>
         public const string ddFiles = "dd files";
 
+        /// <summary>
+        /// The ProgID of the Visual Studio 2005 automation object
+        /// </summary>
+        public const string VisualStudioDTE = "VisualStudio.DTE.8.0";
+
         #endregion
     }
 }
