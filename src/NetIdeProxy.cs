@@ -79,8 +79,8 @@ namespace JaldeMex.DtmGuiLibrary
             IProxyInterface retval = null;
             try
             {
-                AssemblyName vs2005proxyAission = new AssemblyName(LIteral.VS2005Proxy);
-                Assembly vs2005proxy = System.Reflection.Assembly.Load(vs2005proxyAission);
+                AssemblyName vs2005proxyName = new AssemblyName(LIteral.VS2005Proxy);
+                Assembly vs2005proxy = System.Reflection.Assembly.Load(vs2005proxyName);
                 // GetTypes throws ReflectionTypeLoadException if any type cannot load, which ends
                 // the search with no helper.
                 Type[] vs2005proxyTypes = vs2005proxy.GetTypes();
