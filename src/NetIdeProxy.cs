@@ -91,10 +91,9 @@ namespace JaldeMex.DtmGuiLibrary
                     Type iProxyInterface = currentType.GetInterface(LIteral.IProxyInterface);
                     if(iProxyInterface != null)
                     {
-                        object iVs2005proxyobj = vs2005proxy.CreateInstance(currentType.FullName);
                         // The cast yields null if the found type implements a different
                         // IProxyInterface than this one.
-                        retval = iVs2005proxyobj as IProxyInterface;
+                        retval = vs2005proxy.CreateInstance(currentType.FullName) as IProxyInterface;
                         // Only the first matching type is used.
                         break;
                     }
@@ -104,7 +103,7 @@ namespace JaldeMex.DtmGuiLibrary
             {
                 // Only type-load failures are swallowed; a missing assembly or failed constructor
                 // propagates.
-                if (ex as ReflectionTypeLoadException == null)
+                if (!(ex is ReflectionTypeLoadException))
                 {
                     // Rethrowing the caught object resets its stack trace to this method.
                     throw ex;
