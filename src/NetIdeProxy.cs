@@ -80,7 +80,7 @@ namespace JaldeMex.DtmGuiLibrary
             try
             {
                 AssemblyName vs2005proxyName = new AssemblyName(LIteral.VS2005Proxy);
-                Assembly vs2005proxy = System.Reflection.Assembly.Load(vs2005proxyName);
+                Assembly vs2005proxy = Assembly.Load(vs2005proxyName);
                 // GetTypes throws ReflectionTypeLoadException if any type cannot load, which ends
                 // the search with no helper.
                 Type[] vs2005proxyTypes = vs2005proxy.GetTypes();
